@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class eryuer : MonoBehaviour
+{
+    // Use this for initialization
+    void Start()
+    {
+        // Removes this object three seconds after it spawns.
+        Destroy(gameObject, 3);
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+	
+	}
+
+    
+}

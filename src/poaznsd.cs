@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class poaznsd : MonoBehaviour {
+
+    // Use this for initialization
+    void Start () {
+        // Removes this object four seconds after it spawns.
+        Destroy(gameObject, 4);
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+}

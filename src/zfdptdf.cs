@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public class zfdptdf : MonoBehaviour
+{
+    public Transform tar;
+    public float smoo;
+    Vector3 off;
+    float low;
+    // Use this for initialization
+    void Start()
+    {
+        // off is always zero, so the follower aims at tar's exact position.
+        off = transform.position - transform.position;
+        low = transform.position.y;
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        Vector3 bbb = tar.position + off;
+        transform.position = Vector3.Lerp(transform.position, bbb, smoo * Time.deltaTime);
+        // The follower never drops below its starting height.
+        if (transform.position.y < low)
+        {
+            transform.position = new Vector3(transform.position.x, low, transform.position.z);
+        }
+		
+	}
+}
