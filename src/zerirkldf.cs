@@ -15,9 +15,8 @@ public class zerirkldf : MonoBehaviour {
 
     public void de()
     {
-        // Only an exact "hhhh4" count of 100 removes fal1, fal2 and this object. 99 or 101 does
-        // nothing.
-        if (PlayerPrefs.GetInt("hhhh4",0) == 100)
+        // A "hhhh4" count of 100 or more removes fal1, fal2 and this object. 99 does nothing.
+        if (PlayerPrefs.GetInt("hhhh4",0) >= 100)
         {
             Destroy(fal1.gameObject);
             Destroy(fal2.gameObject);

@@ -9,8 +9,8 @@ public class zfdptdf : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        // off is always zero, so the follower aims at tar's exact position.
-        off = transform.position - transform.position;
+        // off keeps the starting distance from tar, so the follower stays that far from it.
+        off = transform.position - tar.position;
         low = transform.position.y;
     }
 
