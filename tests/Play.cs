@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -22,14 +23,16 @@ public abstract class Play
             Assert.Null(Program.Do(line));
     }
 
-    protected static string Said(params string[] lines)
+    protected static string Said(params string[] lines) => Said(() => Do(lines));
+
+    protected static string Said(Action act)
     {
         var output = new StringWriter();
         var console = Console.Out;
         Console.SetOut(output);
         try
         {
-            Do(lines);
+            act();
         }
         finally
         {
@@ -40,5 +43,8 @@ public abstract class Play
 
     protected static GameObject Find(string name) => Program.Find(name);
     protected static Vector3 At(string name) => Find(name).transform.position;
+    protected static float Value(string name) => Find(name).GetComponent<Slider>().value;
+    protected static bool Playing(string name) => Find(name).GetComponent<AudioSource>().isPlaying;
+    protected static int Saved(string key) => PlayerPrefs.GetInt(key, 0);
     protected static int Anim(string name) => Find(name).GetComponent<Animator>().GetInteger("hala");
 }
