@@ -292,7 +292,8 @@ public class dkutriu : MonoBehaviour
             drii.SetInteger(mafhmt, 4);
             dr.SetInteger(tabadol, 4);
             tla9 = 1;
-            two = 0.1f;
+            if (two < 0.1f)
+                two = 0.1f;
             i3ada = 1 + Time.time;
         }
 

@@ -28,6 +28,8 @@ public class JobTests : Play
         var top = At("dri").y;
         Do("dri na9az", "wait 0.5");
         Assert.Equal(top, At("dri").y);
+        Do("dri na9az", "wait 0.05", "dri tlatas", "wait 0.5");
+        Assert.InRange(At("dri").y - top, 4.5f, 5.5f);
     }
 
     [Fact]
