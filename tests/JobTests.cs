@@ -123,7 +123,7 @@ public class JobTests : Play
         Assert.Equal(1, Find("sora").GetComponent<Image>().color.a);
         Do("wait 1");
         Assert.InRange(Find("sora").GetComponent<Image>().color.a, 0, 0.01f);
-        var heart = Find("enemy").GetComponent<jjjjkk>().kalbon;
+        var heart = Find("enemy").GetComponent<sihaWahch>().kalbon;
         for (int i = 0; i < 2; i++)
         {
             Object.Instantiate(heart, At("dri"), Quaternion.identity);

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class zeyue : MonoBehaviour {
+public class wa9fa : MonoBehaviour {
     public GameObject dlam;
 	// Use this for initialization
 	void Start () {

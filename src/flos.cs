@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class dskjze12 : MonoBehaviour
+public class flos : MonoBehaviour
 {
     /// <summary>
     /// The counter is static, so every instance shares one value. Each pickup adds one and saves it

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class zerirkldf : MonoBehaviour {
+public class fta7 : MonoBehaviour {
     public GameObject fal1;
     public GameObject fal2;
 	// Use this for initialization

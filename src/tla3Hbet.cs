@@ -1,18 +1,16 @@
 using UnityEngine;
 
 /// <summary>
-/// Moves right at vit for two seconds, then left for two, and repeats. Defaults 5 and 2 give 10
-/// units each way, and the switching frame does not move.
+/// Moves up at vit for two seconds, then down for two, and repeats. With defaults 5 and 2 it
+/// travels 10 units each way, and the switching frame does not move.
 /// </summary>
-public class zdslikjre : MonoBehaviour {
+public class tla3Hbet : MonoBehaviour {
     float twoMO;
     Rigidbody2D wahchon;
     public float two = 2;
     int a = 1;
     public float vit = 5;
-    public GameObject derii;
-    int n ;
-    float tow = 1;
+    string derii;
 	// Use this for initialization
 	void Start () {
         twoMO = two;
@@ -26,12 +24,12 @@ public class zdslikjre : MonoBehaviour {
             twoMO -= Time.deltaTime;
             if (a == 1)
             {
-                transform.position += Vector3.right * vit * Time.deltaTime;
+                transform.position += Vector3.up * vit * Time.deltaTime;
 
             }
             else if (a == 0)
             {
-                transform.position += Vector3.left * vit * Time.deltaTime;
+                transform.position += Vector3.down * vit * Time.deltaTime;
             }
         }
         else

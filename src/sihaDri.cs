@@ -4,7 +4,7 @@ using UnityEngine.UI;
 /// <summary>
 /// Player health is kept on siiha. Hits flash sora and can end the game.
 /// </summary>
-public class zaiuaz : MonoBehaviour
+public class sihaDri : MonoBehaviour
 {
 
     public Slider siiha;

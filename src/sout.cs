@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class zeuyze : MonoBehaviour {
+public class sout : MonoBehaviour {
     
 	// Use this for initialization
 	void Start () {

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class zeiurer : MonoBehaviour {
+public class tab3Dri : MonoBehaviour {
     public GameObject dri;
     // Use this for initialization
     void Start () {

@@ -4,7 +4,7 @@ using UnityEngine;
 /// Moves this object from button calls and drives two animators, this one and wold1's. Both always
 /// get the same integer so they stay in step.
 /// </summary>
-public class dkutriu : MonoBehaviour
+public class driHaraka : MonoBehaviour
 {
     public GameObject ard;
     public GameObject wold1;
@@ -69,7 +69,7 @@ public class dkutriu : MonoBehaviour
 
         
 
-        // yuaiz sets "hhhh3" to 0 after its ad cooldown. This block then stops movement, restores
+        // i3lanat sets "hhhh3" to 0 after its ad cooldown. This block then stops movement, restores
         // the idle animation once and sets the key back to 1.
         if (PlayerPrefs.GetInt("hhhh3", 0) == 0)
         {

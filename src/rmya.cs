@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class zjehze : MonoBehaviour {
+public class rmya : MonoBehaviour {
     public float velx = 40;
     Rigidbody2D rb;
     public float moda = 0.8f;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public class dsjhze437 : MonoBehaviour
+public class chhalFlos : MonoBehaviour
 {
     public Text fi;
 

@@ -5,7 +5,7 @@ using UnityEngine.UI;
 /// Health is kept on siiha. Each "kortas" trigger or "fakh" collision removes da3f, default 0.2, so
 /// five hits empty it from 1.
 /// </summary>
-public class jjjjkk : MonoBehaviour
+public class sihaWahch : MonoBehaviour
 
 {
 

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public class idfhdf : MonoBehaviour {
+public class chhalNjoum : MonoBehaviour {
     public Text i;
     int a;
 

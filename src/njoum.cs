@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class fdkjze : MonoBehaviour {
+public class njoum : MonoBehaviour {
     public GameObject nj1;
     public GameObject nj2;
     public GameObject nj3;

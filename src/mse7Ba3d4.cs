@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class poaznsd : MonoBehaviour {
+public class mse7Ba3d4 : MonoBehaviour {
 
     // Use this for initialization
     void Start () {

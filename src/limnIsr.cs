@@ -1,16 +1,18 @@
 using UnityEngine;
 
 /// <summary>
-/// Moves up at vit for two seconds, then down for two, and repeats. With defaults 5 and 2 it
-/// travels 10 units each way, and the switching frame does not move.
+/// Moves right at vit for two seconds, then left for two, and repeats. Defaults 5 and 2 give 10
+/// units each way, and the switching frame does not move.
 /// </summary>
-public class lzakjze : MonoBehaviour {
+public class limnIsr : MonoBehaviour {
     float twoMO;
     Rigidbody2D wahchon;
     public float two = 2;
     int a = 1;
     public float vit = 5;
-    string derii;
+    public GameObject derii;
+    int n ;
+    float tow = 1;
 	// Use this for initialization
 	void Start () {
         twoMO = two;
@@ -24,12 +26,12 @@ public class lzakjze : MonoBehaviour {
             twoMO -= Time.deltaTime;
             if (a == 1)
             {
-                transform.position += Vector3.up * vit * Time.deltaTime;
+                transform.position += Vector3.right * vit * Time.deltaTime;
 
             }
             else if (a == 0)
             {
-                transform.position += Vector3.down * vit * Time.deltaTime;
+                transform.position += Vector3.left * vit * Time.deltaTime;
             }
         }
         else

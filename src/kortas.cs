@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class sjkhere : MonoBehaviour {
+public class kortas : MonoBehaviour {
     public float velx = 40;
     Rigidbody2D rb;
     Vector3 bbb;

@@ -9,7 +9,7 @@ using UnityEngine.UI;
 /// Respawns dri when the health slider empties and shows one full-screen ad per death, with at most
 /// one ad per 40 s cooldown.
 /// </summary>
-public class yuaiz : MonoBehaviour
+public class i3lanat : MonoBehaviour
 {
     public Slider mro;
     public GameObject dri;
@@ -125,7 +125,7 @@ public class yuaiz : MonoBehaviour
         }
         else if (a == 1)
         {
-            // Resetting "hhhh3" makes dkutriu reset its movement and idle animation on its next
+            // Resetting "hhhh3" makes driHaraka reset its movement and idle animation on its next
             // Update.
             PlayerPrefs.SetInt("hhhh3", 0);
 

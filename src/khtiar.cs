@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-public class skjds48 : MonoBehaviour {
+public class khtiar : MonoBehaviour {
     public int a;
     public GameObject a2ima;
 	// Use this for initialization
@@ -15,7 +15,7 @@ public class skjds48 : MonoBehaviour {
 	}
 
     /// <summary>
-    /// Saves a to "hhhh2", which dkutriu reads at start to pick idle value 0 or 10, then hides
+    /// Saves a to "hhhh2", which driHaraka reads at start to pick idle value 0 or 10, then hides
     /// a2ima.
     /// </summary>
     public void aaaa()

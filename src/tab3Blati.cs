@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class zfdptdf : MonoBehaviour
+public class tab3Blati : MonoBehaviour
 {
     public Transform tar;
     public float smoo;

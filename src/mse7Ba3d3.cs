@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class eryuer : MonoBehaviour
+public class mse7Ba3d3 : MonoBehaviour
 {
     // Use this for initialization
     void Start()
