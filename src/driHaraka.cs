@@ -16,18 +16,18 @@ public class driHaraka : MonoBehaviour
     int hmadii;
     float two;
     int tla9;
-    Vector3 bbb;
+    Vector3 blasa;
     public GameObject taslimn;
     public GameObject taslisr;
     float i3ada;
     public AudioSource flo;
     int a;
     int hbas = 1;
-    float yy;
+    float y9dim;
     int chan;
     float two1;
 
-    int ll;
+    int flhwa;
 
     // Use this for initialization
     void Start()
@@ -58,7 +58,7 @@ public class driHaraka : MonoBehaviour
         transform.position += Vector3.right * 0 * Time.deltaTime;
         transform.position += Vector3.up * 0 * Time.deltaTime;
 
-        yy = transform.position.y;
+        y9dim = transform.position.y;
 
 
     }
@@ -89,27 +89,27 @@ public class driHaraka : MonoBehaviour
             
             if (transform.localRotation.y == 0)
             {
-                bbb = new Vector3(transform.position.x + 1.5f, transform.position.y + 0.2f, transform.position.z);
-                Instantiate(taslimn, bbb, Quaternion.identity);
+                blasa = new Vector3(transform.position.x + 1.5f, transform.position.y + 0.2f, transform.position.z);
+                Instantiate(taslimn, blasa, Quaternion.identity);
             }
             else
             {
-                bbb = new Vector3(transform.position.x - 1.5f, transform.position.y + 0.2f, transform.position.z);
-                Instantiate(taslisr, bbb, Quaternion.identity);
+                blasa = new Vector3(transform.position.x - 1.5f, transform.position.y + 0.2f, transform.position.z);
+                Instantiate(taslisr, blasa, Quaternion.identity);
             }
         }
 
-        // ll is 0 while touching a ground tag, so yy follows the current height. In the air yy is
+        // flhwa is 0 while touching a ground tag, so y9dim follows the current height. In the air y9dim is
         // only resampled every 0.09 s.
-        if (ll == 0 )
+        if (flhwa == 0 )
         {
             
-            yy = transform.position.y;
+            y9dim = transform.position.y;
         }
-        // Staying within 0.05 of yy counts as no vertical movement. Then chan 0 lets the code
+        // Staying within 0.05 of y9dim counts as no vertical movement. Then chan 0 lets the code
         // below pick the run or idle animation. Otherwise state 2 is set and chan -1 blocks that
         // choice.
-        if (transform.position.y >= yy - 0.05f && transform.position.y <= yy + 0.05f)
+        if (transform.position.y >= y9dim - 0.05f && transform.position.y <= y9dim + 0.05f)
         {
             chan = 0;
             if (tla9 == 1)
@@ -137,7 +137,7 @@ public class driHaraka : MonoBehaviour
 
         }
 
-        // Resampling yy every 0.09 s turns a height change of more than 0.05 since the last sample
+        // Resampling y9dim every 0.09 s turns a height change of more than 0.05 since the last sample
         // into a rise or fall.
         if (two1 > 0)
         {
@@ -146,7 +146,7 @@ public class driHaraka : MonoBehaviour
         else
         {
             two1 = 0.09f;
-            yy = transform.position.y;
+            y9dim = transform.position.y;
         }
 
 
@@ -248,7 +248,7 @@ public class driHaraka : MonoBehaviour
 
     /// <summary>
     /// Parenting to the touched object makes this one ride along with moving platforms. Exit clears
-    /// the parent and sets ll back to 1.
+    /// the parent and sets flhwa back to 1.
     /// </summary>
     void OnCollisionEnter2D(Collision2D other)
     {
@@ -257,7 +257,7 @@ public class driHaraka : MonoBehaviour
         {
 
             transform.parent = other.transform;
-            ll = 0;
+            flhwa = 0;
            
         }
 
@@ -308,7 +308,7 @@ public class driHaraka : MonoBehaviour
         {
 
             transform.parent = null;
-            ll = 1;
+            flhwa = 1;
            
 
 

@@ -13,7 +13,7 @@ public class i3lanat : MonoBehaviour
 {
     public Slider mro;
     public GameObject dri;
-    Vector2 bbb;
+    Vector2 blasa;
     
 
     float tow;
@@ -70,7 +70,7 @@ public class i3lanat : MonoBehaviour
 
 
         // The respawn point is where dri stands at start.
-        bbb = dri.transform.position;
+        blasa = dri.transform.position;
     }
 
     public void Update()
@@ -89,7 +89,7 @@ public class i3lanat : MonoBehaviour
         {
             n = 1;
             dri.SetActive(true);
-            dri.transform.position = bbb;
+            dri.transform.position = blasa;
             mro.value = 1;
         }
         // con counts shown ads. "hhhh1" is 1 or 2, so the rewarded video is shown only on ad

@@ -3,7 +3,7 @@ using UnityEngine;
 public class kortas : MonoBehaviour {
     public float velx = 40;
     Rigidbody2D rb;
-    Vector3 bbb;
+    Vector3 blasa;
     public GameObject nfijar;
     // Use this for initialization
     void Start () {
@@ -28,8 +28,8 @@ public class kortas : MonoBehaviour {
             return;
         }
 
-        bbb = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-        Instantiate(nfijar, bbb, Quaternion.identity);
+        blasa = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+        Instantiate(nfijar, blasa, Quaternion.identity);
         Destroy(gameObject);
         
     }

@@ -9,7 +9,7 @@ public class sihaDri : MonoBehaviour
 
     public Slider siiha;
 
-    Vector2 bbb;
+    Vector2 blasa;
 
     public GameObject dam;
 
@@ -31,7 +31,7 @@ public class sihaDri : MonoBehaviour
 
         siiha.value = 1;
 
-        bbb = transform.position;
+        blasa = transform.position;
 
     }
 
@@ -95,12 +95,12 @@ public class sihaDri : MonoBehaviour
             // At zero this spawns dam here, plays the game-over sound and deactivates dri.
             if (siiha.value <= 0)
             {
-                bbb = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                blasa = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                 
 
 
 
-                Instantiate(dam, bbb, Quaternion.identity);
+                Instantiate(dam, blasa, Quaternion.identity);
                 gamOv.Play();
                 dri.SetActive(false);
                 

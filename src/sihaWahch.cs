@@ -11,7 +11,7 @@ public class sihaWahch : MonoBehaviour
 
     public Slider siiha;
 
-    Vector2 bbb;
+    Vector2 blasa;
 
     public GameObject dam;
 
@@ -30,7 +30,7 @@ public class sihaWahch : MonoBehaviour
 
         siiha.value = 1;
 
-        bbb = transform.position;
+        blasa = transform.position;
 
     }
 
@@ -67,14 +67,14 @@ public class sihaWahch : MonoBehaviour
                 // to spawn dam 10 units lower and kalbon in place, both at z 62.
                 Destroy(gameObject);
 
-                bbb = new Vector3(transform.position.x, transform.position.y - 10, 62);
+                blasa = new Vector3(transform.position.x, transform.position.y - 10, 62);
 
        
-                    Instantiate(dam, bbb, Quaternion.identity);
+                    Instantiate(dam, blasa, Quaternion.identity);
 
-                bbb = new Vector3(transform.position.x, transform.position.y , 62);
+                blasa = new Vector3(transform.position.x, transform.position.y , 62);
 
-                Instantiate(kalbon, bbb, Quaternion.identity);
+                Instantiate(kalbon, blasa, Quaternion.identity);
 
             }
 
@@ -101,14 +101,14 @@ public class sihaWahch : MonoBehaviour
 
                 Destroy(gameObject);
 
-                bbb = new Vector3(transform.position.x, transform.position.y - 10, 62);
+                blasa = new Vector3(transform.position.x, transform.position.y - 10, 62);
 
 
-                Instantiate(dam, bbb, Quaternion.identity);
+                Instantiate(dam, blasa, Quaternion.identity);
 
-                bbb = new Vector3(transform.position.x, transform.position.y, 62);
+                blasa = new Vector3(transform.position.x, transform.position.y, 62);
 
-                Instantiate(kalbon, bbb, Quaternion.identity);
+                Instantiate(kalbon, blasa, Quaternion.identity);
 
             }
 

@@ -17,8 +17,8 @@ public class tab3Blati : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        Vector3 bbb = tar.position + off;
-        transform.position = Vector3.Lerp(transform.position, bbb, smoo * Time.deltaTime);
+        Vector3 blasa = tar.position + off;
+        transform.position = Vector3.Lerp(transform.position, blasa, smoo * Time.deltaTime);
         // The follower never drops below its starting height.
         if (transform.position.y < low)
         {
